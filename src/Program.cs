@@ -9,9 +9,9 @@ namespace PSA2401
         {
             string pathOfExe = System.Reflection.Assembly.GetExecutingAssembly().Location;
             string fileName = System.IO.Path.GetFileName(pathOfExe);
-            // Prefixing the backslash makes the replacement also strip the separator, so the
+            // Prefixing the directory separator makes the replacement also strip the separator, so the
             // program's folder is left to combine with the manual name.
-            fileName = '\u005c' + fileName;
+            fileName = System.IO.Path.DirectorySeparatorChar + fileName;
             pathOfExe = pathOfExe.Replace(fileName, "");
             pathOfExe = System.IO.Path.Combine(pathOfExe, "PSV-2401manual.pdf");
 
